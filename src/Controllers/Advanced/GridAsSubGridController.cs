@@ -1,0 +1,56 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Web;
+using System.Web.Mvc;
+
+using jqMvcGrid.Models;
+
+
+namespace jqMvcGrid.Controllers.Advanced
+{
+    /// <summary>
+    /// Every non-empty sord other than "desc" or "descending" sorts ascending.
+    /// </summary>
+    public class GridAsSubGridController : Controller
+    {
+        public ActionResult Index()
+        {
+            return View();
+        }
+
+        public ActionResult List(int page, int rows, string search, string sidx, string sord)
+        {
+            ProductRepository repository = new ProductRepository();
+            // ToList loads every product before sorting, so the sort and projection run in memory.
+            // Only a true Discontinued renders a checked box.
+            var result = repository.Index().ToList().AsQueryable().OrderBy(SortExpression(sidx, sord))
+                .Select(entity => new 
+                {
+                    entity.ProductID,
+                    entity.ProductName,
+                    entity.UnitPrice,
+                    Discontinued = entity.Discontinued == true ?
+                            "<input type='checkbox' checked='checked' disabled='disabled' />" :
+                            "<input type='checkbox' disabled='disabled' />" ,
+                });
+            return Json(result.ToJqGridData(page, rows, null, search, new[] { "ProductName" }));
+        }
+
+        /// <summary>
+        /// Builds a Dynamic LINQ sort string from real Product property names only, so sidx never
+        /// reaches the query unchecked. A null or unknown column throws. Example: "productname"
+        /// with "DESC" gives "ProductName desc".
+        /// </summary>
+        private static string SortExpression(string sidx, string sord)
+        {
+            PropertyInfo property = typeof(Product).GetProperty(sidx ?? "",
+                BindingFlags.Public | BindingFlags.Instance | BindingFlags.IgnoreCase);
+            if (property == null) throw new ArgumentException("Unknown sort column.", "sidx");
+            bool descending = string.Equals(sord, "desc", StringComparison.OrdinalIgnoreCase)
+                || string.Equals(sord, "descending", StringComparison.OrdinalIgnoreCase);
+            return property.Name + (descending ? " desc" : " asc");
+        }
+    }
+}

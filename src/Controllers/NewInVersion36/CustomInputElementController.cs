@@ -1,0 +1,39 @@
+using System;
+using System.Linq;
+using System.Web;
+using System.Web.Mvc;
+using System.Linq.Dynamic;
+using System.Collections.Generic;
+using System.Linq.Expressions;
+using jqMvcGrid.Models;
+
+namespace jqMvcGrid.Controllers.NewInVersion36
+{
+    public class CustomInputElementController : Controller
+    {
+        public ActionResult Index()
+        {
+            return View();
+        }
+
+        public ActionResult List(int page, int rows, string sidx, string sord)
+        {
+            ProductRepository _repository = new ProductRepository();
+            // The whole product list is loaded into memory here, so the sort and paging below run
+            // in-process rather than in the database.
+            var products = _repository.Index().ToList();
+
+            // sidx and sord come from the grid request and are joined into a Dynamic LINQ ordering
+            // string, so sidx must name a property of the entity.
+            var Model = products.AsQueryable().OrderBy(sidx + " " + sord).Select(entity => new
+            {
+                entity.ProductID,
+                entity.ProductName,
+                entity.UnitPrice,
+                Discontinued = entity.Discontinued == true ? "<input type='checkbox' checked='checked' disabled='disabled' />" : "<input type='checkbox' disabled='disabled' />"
+            });
+
+            return Json(Model.ToJqGridData(page, rows, null, "", new string[] { "ProductName", "UnitPrice" }));
+        }
+    }
+}
