@@ -73,4 +73,17 @@ namespace jqMvcGrid.Models
 
         #endregion
     }
+
+    public interface ICategoryRepository
+    {
+        bool Create(Category category);
+
+        Category Details(int categoryId);
+
+        bool Edit(Category category);
+
+        bool Delete(int categoryId);
+
+        IQueryable<Category> Index();
+    }
 }

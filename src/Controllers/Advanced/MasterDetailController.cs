@@ -19,7 +19,7 @@ namespace jqMvcGrid.Controllers.Advanced
                 .Index()
                 .OrderBy(sidx + " " + sord)
                 .Select(entity => new { entity.CategoryID, entity.CategoryName, entity.Description })
-                .ToJqGridData(page, rows, null, "FormatterName", new[] { "CategoryName", "Description" })
+                .ToJqGridData(page, rows, null, "", new[] { "CategoryName", "Description" })
             );
         }
 

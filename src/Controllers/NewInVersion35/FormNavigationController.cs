@@ -35,7 +35,7 @@ namespace jqMvcGrid.Controllers.NewInVersion35
                 .AsQueryable()
                 .OrderBy(sidx + " " + sord)
                 .Select(entity => new { entity.ProductID, entity.ProductName, entity.UnitPrice, Discontinued = entity.Discontinued == true ? "<input type='checkbox' checked='checked' disabled='disabled' />" : "<input type='checkbox' disabled='disabled' />" });
-            return Json(q.ToJqGridData(page, rows, null, "", "ProductName", "UnitPrice"));
+            return Json(q.ToJqGridData(page, rows, null, "", new[] { "ProductName", "UnitPrice" }));
         }
     }
 }

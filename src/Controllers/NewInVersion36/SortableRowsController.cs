@@ -37,7 +37,7 @@ namespace jqMvcGrid.Controllers.NewInVersion36
                     Discontinued = (entity.Discontinued == true ? "<input type='checkbox' checked='checked' disabled='disabled' />" : "<input type='checkbox' disabled='disabled' />")
                 });
 
-            return Json(query.ToJqGridData(page, rows, userDataFieldNames: new string[] { "ProductName", "UnitPrice" }));
+            return Json(query.ToJqGridData(page, rows, userDataFieldNamesToSum: new string[] { "ProductName", "UnitPrice" }));
         }
 
         private static string SortExpression(Type elementType, string sidx, string sord)

@@ -23,7 +23,7 @@ namespace jqMvcGrid.Controllers.NewInVersion36
                 .Take(rows)
                 .Sum(p => p.UnitPrice.Value);
             return Json(query
-                .ToJqGridData(page, rows, null, "FormatterName", new[] { "ProductName", "UnitPrice" }, new { attribute1 = "Totals per Page:", attribute2 = totals })
+                .ToJqGridData(page, rows, null, "", new[] { "ProductName", "UnitPrice" }, new { attribute1 = "Totals per Page:", attribute2 = totals })
             );
         }
     }

@@ -18,7 +18,7 @@ namespace jqMvcGrid.Controllers.RowEditing
             return Json(repository.Index()
                 .OrderBy(sidx + " " + sord)
                 .Select(entity => new { entity.ProductID, entity.ProductName, entity.UnitPrice, Discontinued = entity.Discontinued == true ? "<input type='checkbox' checked='checked' disabled='disabled' />" : "<input type='checkbox' disabled='disabled' />" })
-                .ToJqGridData(page, rows, null, "FormatterName", new[] { "ProductName", "UnitPrice" })
+                .ToJqGridData(page, rows, null, "", new[] { "ProductName", "UnitPrice" })
             );
         }
 
