@@ -179,10 +179,10 @@ namespace jqMvcGrid.Controllers
             try
             {
                 if (Validate(product) == false) return View(product);
-                // A ProductID of zero is treated as a new product and created.
-                if (product.ProductID == 0)
-                    if (_repository.Create(product) == false)
-                        return View(product);
+                // A ProductID of zero is treated as a new product and created; any other product
+                // is saved through Edit.
+                if ((product.ProductID == 0 ? _repository.Create(product) : _repository.Edit(product)) == false)
+                    return View(product);
 
                 return RedirectToAction("Index");
             }

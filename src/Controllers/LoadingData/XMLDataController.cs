@@ -46,11 +46,11 @@ namespace jqMvcGrid.Controllers.LoadingData
             sw.Write("<?xml version='1.0' encoding='utf-8'?>");
             sw.Write("<rows>");
             sw.Write("<page>" + page + "</page>");
-            // Integer division plus one, so 25 rows at 10 per page gives 3.
-            sw.Write("<total>" + (gridData.Count() / rows + 1) + "</total>");
-            sw.Write("<records>" + 10 + "</records>");
-            // Every sorted row is written, and no paging is applied here.
-            foreach (var tempData in gridData)
+            // Rounded up, so 25 rows at 10 per page gives 3, and 30 rows gives 3 as well.
+            sw.Write("<total>" + ((gridData.Count() + rows - 1) / rows) + "</total>");
+            sw.Write("<records>" + gridData.Count() + "</records>");
+            // Only the requested page's rows are written.
+            foreach (var tempData in gridData.Skip((page - 1) * rows).Take(rows))
             {
                 sw.Write("<row id='" + tempData.ProductID + "'>");
                 sw.Write("<cell>" + tempData.ProductID + "</cell>");
@@ -63,7 +63,7 @@ namespace jqMvcGrid.Controllers.LoadingData
             sw.Write("</rows>");
 
             // Returned as a View for demo purposes
-            return View("Index", sw.ToString());
+            return View("Index", (object)sw.ToString());
         }
 
 

@@ -7,16 +7,8 @@
         <li><%= Html.ActionLink("Products", "Index", "Products") %></li>
     </ul>
     <h3>Sections</h3>
-    <ul>
-        <% foreach (var section in new[] { "DataMapping", "Integrations", "LoadingData", "Manipulating", "NewInVersion35", "NewInVersion36", "NewSinceBeta30", "RowEditing" }) { %>
-        <li><%= Html.ActionLink(section, "Index", section) %></li>
-        <% } %>
-    </ul>
+    <% Html.RenderPartial("Links", new[] { "DataMapping", "Integrations", "LoadingData", "Manipulating", "NewInVersion35", "NewInVersion36", "NewSinceBeta30", "RowEditing" }); %>
     <h3>Advanced</h3>
-    <ul>
-        <% foreach (var demo in new[] { "GridAsSubGrid", "MasterDetail", "MultiSelect", "SearchBigSets", "Subgrid", "XmlMapping" }) { %>
-        <li><%= Html.ActionLink(demo, "Index", demo) %></li>
-        <% } %>
-    </ul>
+    <% Html.RenderPartial("Links", new[] { "GridAsSubGrid", "MasterDetail", "MultiSelect", "SearchBigSets", "Subgrid", "XmlMapping" }); %>
     <p><%= Html.ActionLink("About", "About", "Home") %></p>
 </asp:Content>

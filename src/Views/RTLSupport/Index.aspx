@@ -1,0 +1,13 @@
+<%@ Page Title="" Language="C#" MasterPageFile="~/Views/Shared/Site.Master" Inherits="System.Web.Mvc.ViewPage" %>
+<asp:Content ContentPlaceHolderID="TitleContent" runat="server">RTLSupport</asp:Content>
+<asp:Content ContentPlaceHolderID="MainContent" runat="server">
+    <h2>RTLSupport</h2>
+    <table id="list"></table>
+    <div id="pager"></div>
+    <script type="text/javascript">
+        $("#list").jqGrid({
+            url: "<%= Url.Action("List") %>", pager: "#pager", sortname: "ProductID", caption: "RTLSupport",
+            colModel: productColumns, direction: "rtl"
+        });
+    </script>
+</asp:Content>
