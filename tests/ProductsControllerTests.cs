@@ -1,6 +1,4 @@
 using System;
-using System.Configuration;
-using System.Reflection;
 using System.Web.Mvc;
 using jqMvcGrid.Controllers;
 using jqMvcGrid.Models;
@@ -67,18 +65,7 @@ namespace jqMvcGrid.Tests
         public void ExportToExcelSendsAnHtmlTableOfTheProductsAsAnXlsAttachment()
         {
             var context = new FakeHttpContext("~/Products/ExportToExcel");
-            // Under Mono a GridView's DataBind hands the configuration over to System.Web, which
-            // doesn't read the tests' App.config: the client configuration is put back after it.
-            FieldInfo configSystem = typeof(ConfigurationManager).GetField("configSystem", BindingFlags.Static | BindingFlags.NonPublic);
-            object clientConfiguration = configSystem.GetValue(null);
-            try
-            {
-                WithContext(new ProductsController(), context).ExportToExcel();
-            }
-            finally
-            {
-                configSystem.SetValue(null, clientConfiguration);
-            }
+            WithContext(new ProductsController(), context).ExportToExcel();
 
             var response = (FakeResponse)context.Response;
             Assert.Equal("application/excel", response.ContentType);

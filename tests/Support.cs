@@ -1,8 +1,10 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Configuration;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Web;
 using System.Web.Mvc;
 using System.Web.Routing;
@@ -25,6 +27,11 @@ namespace jqMvcGrid.Tests
 
         protected NorthwindTests()
         {
+            // Under Mono, System.Web takes the configuration over once it starts (a GridView's DataBind,
+            // a route lookup), and it doesn't read App.config: each test starts on App.config again.
+            typeof(ConfigurationManager).GetField("configSystem", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null,
+                Activator.CreateInstance(typeof(ConfigurationManager).Assembly.GetType("System.Configuration.ClientConfigurationSystem"), true));
+
             string database = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Northwind.Tests.db");
             File.Delete(database);
             using (var connection = new SqliteConnection("Data Source=" + database))
