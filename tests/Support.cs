@@ -23,7 +23,7 @@ namespace jqMvcGrid.Tests
     /// </summary>
     public abstract class NorthwindTests
     {
-        protected static readonly string SourceFolder = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../src"));
+        internal static readonly string SourceFolder = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../src"));
 
         protected NorthwindTests()
         {
@@ -132,7 +132,7 @@ namespace jqMvcGrid.Tests
     {
         public override string MapPath(string path)
         {
-            return Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../src", path.TrimStart('~', '/')));
+            return Path.Combine(NorthwindTests.SourceFolder, path.TrimStart('~', '/'));
         }
     }
 }
