@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using System.Web.Mvc;
 using System.Xml.Linq;
 using jqMvcGrid.Controllers.Advanced;
@@ -11,6 +12,7 @@ using jqMvcGrid.Controllers.NewInVersion36;
 using jqMvcGrid.Controllers.NewSinceBeta30;
 using jqMvcGrid.Controllers.NewSinceBeta3._0;
 using jqMvcGrid.Controllers.RowEditing;
+using jqMvcGrid.Models;
 using Xunit;
 
 namespace jqMvcGrid.Tests
@@ -85,6 +87,10 @@ namespace jqMvcGrid.Tests
             Assert.Equal("Index", view.ViewName);
             Assert.Equal(new[] { "4", "4", "40" }, new[] { "page", "total", "records" }.Select(name => rows.Element(name).Value).ToArray());
             Assert.Equal(Enumerable.Range(31, 10).Select(id => id.ToString()).ToArray(), rows.Elements("row").Select(row => row.Attribute("id").Value).ToArray());
+
+            new ProductRepository().Create(new Product { ProductName = "Salt & Pepper", UnitPrice = 4m });
+            view = (ViewResult)WithContext(new XMLDataController()).List(5, 10, "ProductID", "asc");
+            Assert.Equal("Salt & Pepper", XElement.Parse((string)view.Model).Element("row").Elements("cell").ElementAt(1).Value);
         }
 
         [Fact]
@@ -99,6 +105,7 @@ namespace jqMvcGrid.Tests
         [Fact]
         public void SearchBigSetsKeepsTheRowsThatStartWithTheNameAndPricePrefixes()
         {
+            new ProductRepository().Create(new Product { ProductName = "Cheese Sample" });
             var json = GridJson(new SearchBigSetsController().List(1, 10, "C", "2", "ProductID", "asc"));
 
             Assert.Equal(new object[] { 4, 5, 38 }, Column(json, "ProductID"));
@@ -120,6 +127,34 @@ namespace jqMvcGrid.Tests
             var json = GridJson(new SubgridWithJSONController().Sub(4));
 
             Assert.Equal(new object[] { 11, 12, 31, 32, 33 }, Column(json, "ProductID"));
+        }
+
+        [Theory]
+        [InlineData(typeof(MasterDetailController), "List")]
+        [InlineData(typeof(SearchBigSetsController), "List")]
+        [InlineData(typeof(SubgridController), "List")]
+        [InlineData(typeof(JSONDataController), "List")]
+        [InlineData(typeof(LoadOnceController), "List")]
+        [InlineData(typeof(XMLDataController), "List")]
+        [InlineData(typeof(XMLDataController), "List1")]
+        [InlineData(typeof(GridDataController), "List")]
+        [InlineData(typeof(SetMethodsController), "List")]
+        [InlineData(typeof(UsingEventsController), "List")]
+        [InlineData(typeof(AjaxImprovementsController), "List")]
+        [InlineData(typeof(CustomInputElementController), "List")]
+        [InlineData(typeof(NewAPIController), "List")]
+        [InlineData(typeof(RTLSupportController), "List")]
+        [InlineData(typeof(ResizingGridController), "List")]
+        [InlineData(typeof(SummaryFooterRowController), "List")]
+        [InlineData(typeof(TrueScrollingRowsController), "List")]
+        [InlineData(typeof(HideShowColumnsController), "List")]
+        [InlineData(typeof(ResizableColumnsController), "List")]
+        [InlineData(typeof(SubgridWithJSONController), "List")]
+        public void ListsRefuseASortColumnThatIsNoProperty(Type controller, string action)
+        {
+            var error = Assert.Throws<TargetInvocationException>(() => List((Controller)Activator.CreateInstance(controller), action, 1, 3, "CategoryID.ToString()", "asc"));
+
+            Assert.IsType<ArgumentException>(error.InnerException);
         }
 
         [Fact]

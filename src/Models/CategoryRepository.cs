@@ -4,8 +4,8 @@ namespace jqMvcGrid.Models
     using System.Linq;
 
     /// <summary>
-    /// Every operation catches all exceptions and reports failure as false or null, so callers
-    /// never see the cause.
+    /// Every operation but Details catches all exceptions and reports failure as false or null, so
+    /// callers never see the cause.
     /// </summary>
     public class CategoryRepository : BaseDataContext, ICategoryRepository
     {
@@ -28,8 +28,8 @@ namespace jqMvcGrid.Models
         public Category Details(int categoryId)
         {
             // Single throws when no row or more than one row matches; either case returns null
-            // here.
-            try { return Northwind.Categories.Single(p => p.CategoryID == categoryId); } catch { return (Category)null; }
+            // here. A database error passes on to the caller.
+            try { return Northwind.Categories.Single(p => p.CategoryID == categoryId); } catch (InvalidOperationException) { return (Category)null; }
         }
 
         public bool Edit(Category category)

@@ -17,6 +17,20 @@ namespace jqMvcGrid.Models
         }
 
         /// <summary>
+        /// Sorts by the grid's sidx, which must name a public property of T (matched
+        /// case-insensitively), so request text never reaches the Dynamic LINQ parser: a null or
+        /// unknown sidx throws. A sord of "desc" or "descending" sorts descending, any other ascending.
+        /// </summary>
+        public static IQueryable<T> OrderBy<T>(this IQueryable<T> source, string sidx, string sord)
+        {
+            PropertyInfo property = typeof(T).GetProperty(sidx ?? "", BindingFlags.Public | BindingFlags.Instance | BindingFlags.IgnoreCase);
+            if (property == null) throw new ArgumentException("Unknown sort column.", "sidx");
+            bool descending = string.Equals(sord, "desc", StringComparison.OrdinalIgnoreCase)
+                || string.Equals(sord, "descending", StringComparison.OrdinalIgnoreCase);
+            return source.OrderBy(property.Name + (descending ? " desc" : " asc"));
+        }
+
+        /// <summary>
         /// One page (page counts from 1) of rows in jqGrid's reader format. filters is a Dynamic LINQ
         /// predicate; identificator is the searched text, kept where one of readerCellNames, as text,
         /// starts with it. userdata is userData, else the sums over the page of the numeric fields

@@ -26,10 +26,10 @@ namespace jqMvcGrid.Models
             try
             {
                 // Single throws when no row or several rows match; that is caught and turned into
-                // null.
+                // null. A database error passes on to the caller.
                 product = Northwind.Products.Single(p => p.ProductID == productId);
             }
-            catch
+            catch (InvalidOperationException)
             {
                 product = null;
             }

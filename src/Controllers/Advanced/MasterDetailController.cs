@@ -17,7 +17,7 @@ namespace jqMvcGrid.Controllers.Advanced
             var repository = new CategoryRepository();
             return Json(repository
                 .Index()
-                .OrderBy(sidx + " " + sord)
+                .OrderBy(sidx, sord)
                 .Select(entity => new { entity.CategoryID, entity.CategoryName, entity.Description })
                 .ToJqGridData(page, rows, null, "", new[] { "CategoryName", "Description" })
             );

@@ -30,9 +30,10 @@ namespace jqMvcGrid.Controllers.Advanced
 
             ProductRepository productsRepository = new ProductRepository();
             // The filter runs before ToList, so only matching products reach sorting. Price is
-            // matched on its text form, so prefix "1" takes 18 as well as 10.5.
-            var gridData = productsRepository.Index().Where(p => p.ProductName.StartsWith(_search_name) && (p.UnitPrice.Value.ToString()).StartsWith(_search_price)).ToList().
-                AsQueryable().OrderBy(sidx + " " + sord).
+            // matched on its text form, empty for a product without a price, so prefix "1" takes 18
+            // as well as 10.5.
+            var gridData = productsRepository.Index().Where(p => p.ProductName.StartsWith(_search_name) && (p.UnitPrice.ToString()).StartsWith(_search_price)).ToList().
+                AsQueryable().OrderBy(sidx, sord).
                 Select(a => new
                 {
                     ProductID = a.ProductID,

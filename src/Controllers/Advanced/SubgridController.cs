@@ -15,7 +15,7 @@ namespace jqMvcGrid.Controllers.Advanced
 		public ActionResult List(int page, int rows, string sidx, string sord)
 		{
 			var repo = new Models.CategoryRepository();
-			var query = repo.Index().OrderBy(sidx+" "+sord);
+			var query = repo.Index().OrderBy(sidx, sord);
 
 			var data =
 				query.Select(entity => new

@@ -18,8 +18,8 @@ namespace jqMvcGrid.Controllers.LoadingData
         }
 
         /// <summary>
-        /// sidx and sord come from the grid and are joined into a Dynamic LINQ ordering such as
-        /// "UnitPrice desc", so sidx must name a product property.
+        /// sidx and sord come from the grid and give a Dynamic LINQ ordering such as "UnitPrice desc";
+        /// sidx must name a product property, else List throws.
         /// </summary>
         public ActionResult List(int page, int rows, string sidx, string sord)
         {
@@ -27,7 +27,7 @@ namespace jqMvcGrid.Controllers.LoadingData
             // ToList loads every product before sorting, so ordering and projection run in memory.
             // Ordering comes before Select so that sidx refers to the product's own properties.
             var gridData = productsRepository.Index().ToList().
-                AsQueryable().OrderBy(sidx + " " + sord).
+                AsQueryable().OrderBy(sidx, sord).
                 Select(a => new
                 {
                     ProductID = a.ProductID,
@@ -54,7 +54,7 @@ namespace jqMvcGrid.Controllers.LoadingData
             {
                 sw.Write("<row id='" + tempData.ProductID + "'>");
                 sw.Write("<cell>" + tempData.ProductID + "</cell>");
-                sw.Write("<cell>" + tempData.ProductName + "</cell>");
+                sw.Write("<cell>" + System.Security.SecurityElement.Escape(tempData.ProductName) + "</cell>");
                 sw.Write("<cell>" + tempData.UnitPrice + "</cell>");
                 sw.Write("<cell>" + tempData.Discontinued + "</cell>");
                 sw.Write("</row>");
@@ -72,7 +72,7 @@ namespace jqMvcGrid.Controllers.LoadingData
         {
             ProductRepository productsRepository = new ProductRepository();
             var gridData = productsRepository.Index().ToList().
-                AsQueryable().OrderBy(sidx + " " + sord).
+                AsQueryable().OrderBy(sidx, sord).
                 Select(a => new
                 {
                     ProductID = a.ProductID,

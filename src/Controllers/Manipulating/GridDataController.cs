@@ -16,7 +16,7 @@ namespace jqMvcGrid.Controllers.Manipulating
 		{
 			var repo = new Models.ProductRepository();
 			var products = repo.Index().ToList();
-			var query = products.AsQueryable().OrderBy(sidx + " " + sord);
+			var query = products.AsQueryable().OrderBy(sidx, sord);
 
 			var data = query.Select(entity =>
 				new

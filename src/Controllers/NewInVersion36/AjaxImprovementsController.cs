@@ -25,7 +25,7 @@ namespace jqMvcGrid.Controllers.NewInVersion36
 
             // The ordering text is built from sidx and sord as sent by the grid, so an empty or
             // unknown sidx makes the dynamic OrderBy fail.
-            var Model = products.AsQueryable().OrderBy(sidx + " " + sord).Select(entity => new
+            var Model = products.AsQueryable().OrderBy(sidx, sord).Select(entity => new
             {
                 entity.ProductID,
                 entity.ProductName,

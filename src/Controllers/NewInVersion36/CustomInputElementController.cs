@@ -23,9 +23,9 @@ namespace jqMvcGrid.Controllers.NewInVersion36
             // in-process rather than in the database.
             var products = _repository.Index().ToList();
 
-            // sidx and sord come from the grid request and are joined into a Dynamic LINQ ordering
-            // string, so sidx must name a property of the entity.
-            var Model = products.AsQueryable().OrderBy(sidx + " " + sord).Select(entity => new
+            // sidx and sord come from the grid request and give a Dynamic LINQ ordering; sidx must
+            // name a property of the entity, else OrderBy throws.
+            var Model = products.AsQueryable().OrderBy(sidx, sord).Select(entity => new
             {
                 entity.ProductID,
                 entity.ProductName,

@@ -24,7 +24,7 @@ namespace jqMvcGrid.Controllers.NewInVersion36
             // All products are loaded first and then sorted in memory. The Discontinued flag
             // becomes disabled checkbox markup for display.
             var gridData = productsRepository.Index().ToList().
-                AsQueryable().OrderBy(sidx + " " + sord).
+                AsQueryable().OrderBy(sidx, sord).
                 Select(a => new
                 {
                     ProductID = a.ProductID,

@@ -16,7 +16,7 @@ namespace jqMvcGrid.Controllers.NewInVersion36
 		{
 			var repo = new ProductRepository();
 			var products = repo.Index().ToList();
-			var query = products.AsQueryable().OrderBy(sidx + " " + sord);
+			var query = products.AsQueryable().OrderBy(sidx, sord);
 
 			var data =
 				query.Select(entity => new

@@ -16,7 +16,7 @@ namespace jqMvcGrid.Controllers.NewInVersion36
         {
             var repository = new ProductRepository();
             var query = repository.Index()
-                .OrderBy(sidx + " " + sord)
+                .OrderBy(sidx, sord)
                 .Select(entity => new { entity.ProductID, entity.ProductName, entity.UnitPrice, Discontinued = entity.Discontinued == true ? "<input type='checkbox' checked='checked' disabled='disabled' />" : "<input type='checkbox' disabled='disabled' />" });
             var totals = query
                 .Skip((page - 1) * rows)

@@ -20,7 +20,7 @@ namespace jqMvcGrid.Controllers.NewInVersion36
             // sidx and sord is parsed by Dynamic LINQ against the loaded objects rather than sent
             // to the database.
             var unprojectedData =
-                unsortedData.AsQueryable().OrderBy(sidx + " " + sord)
+                unsortedData.AsQueryable().OrderBy(sidx, sord)
                     .Select(x => new
                     {
                         x.ProductID,

@@ -14,7 +14,7 @@ namespace jqMvcGrid.Controllers.NewSinceBeta30 {
 			ProductRepository productRepo = new ProductRepository();
 			// Rows are loaded and listed before sorting, so ordering by the sidx and sord strings
 			// runs in memory on the full product set.
-			var data = productRepo.Index().ToList().AsQueryable().OrderBy(sidx + " " + sord).Select(entity => new {
+			var data = productRepo.Index().ToList().AsQueryable().OrderBy(sidx, sord).Select(entity => new {
 				entity.ProductID,
 				entity.ProductName,
 				entity.UnitPrice,

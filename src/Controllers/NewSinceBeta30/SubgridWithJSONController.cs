@@ -23,7 +23,7 @@ namespace jqMvcGrid.Controllers.NewSinceBeta30
 
             // Categories are ordered by the grid's sidx and sord, so the column names sent by the
             // grid must match CategoryID, CategoryName or Description.
-            var Model = categories.AsQueryable().OrderBy(sidx + " " + sord).Select(entity => new
+            var Model = categories.AsQueryable().OrderBy(sidx, sord).Select(entity => new
             {
                 entity.CategoryID,
                 entity.CategoryName,

@@ -16,7 +16,7 @@ namespace jqMvcGrid.Controllers.RowEditing
         {
             var repository = new ProductRepository();
             return Json(repository.Index()
-                .OrderBy(sidx + " " + sord)
+                .OrderBy(sidx, sord)
                 .Select(entity => new { entity.ProductID, entity.ProductName, entity.UnitPrice, Discontinued = entity.Discontinued == true ? "<input type='checkbox' checked='checked' disabled='disabled' />" : "<input type='checkbox' disabled='disabled' />" })
                 .ToJqGridData(page, rows, null, "", new[] { "ProductName", "UnitPrice" })
             );

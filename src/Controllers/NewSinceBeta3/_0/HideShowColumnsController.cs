@@ -23,7 +23,7 @@ namespace jqMvcGrid.Controllers.NewSinceBeta3._0
             // ToList loads all products so that sorting and the checkbox projection run in memory.
             // The disabled checkbox shows Discontinued as read-only.
             var gridData = productsRepository.Index().ToList().
-                AsQueryable().OrderBy(sidx + " " + sord).
+                AsQueryable().OrderBy(sidx, sord).
                 Select(a => new
                 {
                     ProductID = a.ProductID,
