@@ -29,7 +29,7 @@ namespace jqMvcGrid.Models
         {
             // Single throws when no row or more than one row matches; either case returns null
             // here. A database error passes on to the caller.
-            try { return Northwind.Categories.Single(p => p.CategoryID == categoryId); } catch (InvalidOperationException) { return (Category)null; }
+            try { return Northwind.Categories.Single(p => p.CategoryID == categoryId); } catch (InvalidOperationException) { return null; }
         }
 
         public bool Edit(Category category)

@@ -21,25 +21,23 @@ namespace jqMvcGrid.Controllers.Advanced
         /// </summary>
         public ActionResult List(int page, int rows, string search_name, string search_price, string sidx, string sord)
         {// jqgrid may send null in the search variables
-            string _search_name = search_name;
-            string _search_price = search_price;
             // Null becomes empty so StartsWith always gets a string. StartsWith("") is true for
             // every row.
-            if (string.IsNullOrEmpty(_search_name)) _search_name = "";
-            if (string.IsNullOrEmpty(_search_price)) _search_price = "";
+            if (string.IsNullOrEmpty(search_name)) search_name = "";
+            if (string.IsNullOrEmpty(search_price)) search_price = "";
 
             ProductRepository productsRepository = new ProductRepository();
             // The filter runs before ToList, so only matching products reach sorting. Price is
             // matched on its text form, empty for a product without a price, so prefix "1" takes 18
             // as well as 10.5.
-            var gridData = productsRepository.Index().Where(p => p.ProductName.StartsWith(_search_name) && (p.UnitPrice.ToString()).StartsWith(_search_price)).ToList().
+            var gridData = productsRepository.Index().Where(p => p.ProductName.StartsWith(search_name) && p.UnitPrice.ToString().StartsWith(search_price)).ToList().
                 AsQueryable().OrderBy(sidx, sord).
                 Select(a => new
                 {
                     ProductID = a.ProductID,
                     ProductName = a.ProductName,
                     UnitPrice = a.UnitPrice,
-                    Discontinued = (bool)a.Discontinued ? "<input type='checkbox' checked='checked' disabled='disabled' />" : "<input type='checkbox' disabled='disabled' />"
+                    Discontinued = a.Discontinued ? "<input type='checkbox' checked='checked' disabled='disabled' />" : "<input type='checkbox' disabled='disabled' />"
                 }
                 );
 

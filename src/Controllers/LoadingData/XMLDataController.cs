@@ -33,7 +33,7 @@ namespace jqMvcGrid.Controllers.LoadingData
                     ProductID = a.ProductID,
                     ProductName = a.ProductName,
                     UnitPrice = a.UnitPrice,
-                    Discontinued = (bool)a.Discontinued ? "<input type='checkbox' checked='checked' disabled='disabled' />" : "<input type='checkbox' disabled='disabled' />"
+                    Discontinued = a.Discontinued ? "<input type='checkbox' checked='checked' disabled='disabled' />" : "<input type='checkbox' disabled='disabled' />"
                 }
                 );
 
@@ -78,7 +78,7 @@ namespace jqMvcGrid.Controllers.LoadingData
                     ProductID = a.ProductID,
                     ProductName = a.ProductName,
                     UnitPrice = a.UnitPrice,
-                    Discontinued = (bool)a.Discontinued ? "<input type='checkbox' checked='checked' disabled='disabled' />" : "<input type='checkbox' disabled='disabled' />"
+                    Discontinued = a.Discontinued ? "<input type='checkbox' checked='checked' disabled='disabled' />" : "<input type='checkbox' disabled='disabled' />"
                 }
                 );
 

@@ -30,7 +30,7 @@ namespace jqMvcGrid.Controllers.NewInVersion36
                     ProductID = a.ProductID,
                     ProductName = a.ProductName,
                     UnitPrice = a.UnitPrice,
-                    Discontinued = (bool)a.Discontinued ? "<input type='checkbox' checked='checked' disabled='disabled' />" : "<input type='checkbox' disabled='disabled' />"
+                    Discontinued = a.Discontinued ? "<input type='checkbox' checked='checked' disabled='disabled' />" : "<input type='checkbox' disabled='disabled' />"
                 }
                 );
 

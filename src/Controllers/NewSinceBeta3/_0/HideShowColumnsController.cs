@@ -29,7 +29,7 @@ namespace jqMvcGrid.Controllers.NewSinceBeta3._0
                     ProductID = a.ProductID,
                     ProductName = a.ProductName,
                     UnitPrice = a.UnitPrice,
-                    Discontinued = (bool)a.Discontinued ? "<input type='checkbox' checked='checked' disabled='disabled' />" : "<input type='checkbox' disabled='disabled' />"
+                    Discontinued = a.Discontinued ? "<input type='checkbox' checked='checked' disabled='disabled' />" : "<input type='checkbox' disabled='disabled' />"
                 }
                 );
 
