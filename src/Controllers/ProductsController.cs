@@ -34,7 +34,7 @@ namespace jqMvcGrid.Controllers
             {
                 // Unlike the unfiltered path, this query is not loaded with ToList first, so the
                 // sort and projection stay on the query.
-                var result1 = repository.Index(categoryId.Value).OrderBy(SortExpression(sidx, sord))
+                var categoryProducts = repository.Index(categoryId.Value).OrderBy(SortExpression(sidx, sord))
                     .Select(entity => new
                     {
                         entity.ProductID,
@@ -44,7 +44,7 @@ namespace jqMvcGrid.Controllers
                                 "<input type='checkbox' checked='checked' disabled='disabled' />" :
                                 "<input type='checkbox' disabled='disabled' />",
                     });
-                return Json(result1.ToJqGridData(page, rows, null, search, new[] { "ProductName" }));
+                return Json(categoryProducts.ToJqGridData(page, rows, null, search, new[] { "ProductName" }));
             }
 
             // ToList loads all products first, so sorting and the checkbox markup are built in

@@ -17,11 +17,11 @@ namespace jqMvcGrid.Controllers.NewInVersion36
 
         public ActionResult List(int page, int rows, string sidx, string sord)
         {
-            ProductRepository _repository = new ProductRepository();
+            ProductRepository repository = new ProductRepository();
 
             // ToList pulls every product before sorting, so the ordering and the paging by page
             // and rows act on the in-memory list.
-            var products = _repository.Index().ToList();
+            var products = repository.Index().ToList();
 
             // The ordering text is built from sidx and sord as sent by the grid, so an empty or
             // unknown sidx makes the dynamic OrderBy fail.

@@ -18,10 +18,10 @@ namespace jqMvcGrid.Controllers.NewInVersion36
 
         public ActionResult List(int page, int rows, string sidx, string sord)
         {
-            ProductRepository _repository = new ProductRepository();
+            ProductRepository repository = new ProductRepository();
             // The whole product list is loaded into memory here, so the sort and paging below run
             // in-process rather than in the database.
-            var products = _repository.Index().ToList();
+            var products = repository.Index().ToList();
 
             // sidx and sord come from the grid request and give a Dynamic LINQ ordering; sidx must
             // name a property of the entity, else OrderBy throws.

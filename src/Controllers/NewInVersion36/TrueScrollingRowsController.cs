@@ -19,7 +19,7 @@ namespace jqMvcGrid.Controllers.NewInVersion36
             // Sorting happens in memory over the full list, after ToList, so the sort string from
             // sidx and sord is parsed by Dynamic LINQ against the loaded objects rather than sent
             // to the database.
-            var unprojectedData =
+            var data =
                 unsortedData.AsQueryable().OrderBy(sidx, sord)
                     .Select(x => new
                     {
@@ -32,7 +32,7 @@ namespace jqMvcGrid.Controllers.NewInVersion36
                     });
 
             // Only ProductName and UnitPrice go into each row's cell values.
-            return Json(unprojectedData.ToJqGridData(page, rows, null, "", new[] { "ProductName", "UnitPrice" }));
+            return Json(data.ToJqGridData(page, rows, null, "", new[] { "ProductName", "UnitPrice" }));
         }
     }
 }

@@ -23,7 +23,7 @@ namespace jqMvcGrid.Controllers.NewSinceBeta30
             var products = repository.Index().ToList();
 
             var query = products.AsQueryable();
-            var products2 = query.OrderBy(GetOrdering(query.ElementType, sidx, sord)).Select(entity => new
+            var data = query.OrderBy(GetOrdering(query.ElementType, sidx, sord)).Select(entity => new
                         {
                             entity.ProductID,
                             entity.ProductName,
@@ -33,7 +33,7 @@ namespace jqMvcGrid.Controllers.NewSinceBeta30
                                 "<input type='checkbox' disabled='disabled' />",
                         });
 
-            return Json(products2.ToJqGridData(page, rows, userDataFieldNamesToSum: new[] { "ProductName", "UnitPrice" }));
+            return Json(data.ToJqGridData(page, rows, userDataFieldNamesToSum: new[] { "ProductName", "UnitPrice" }));
         }
 
         private static string GetOrdering(Type elementType, string sidx, string sord)

@@ -17,9 +17,9 @@ namespace jqMvcGrid.Controllers.NewSinceBeta30
 
         public ActionResult List(int page, int rows, string sidx, string sord)
         {
-            CategoryRepository _repository = new CategoryRepository();
+            CategoryRepository repository = new CategoryRepository();
 
-            var categories = _repository.Index().ToList();
+            var categories = repository.Index().ToList();
 
             // Categories are ordered by the grid's sidx and sord, so the column names sent by the
             // grid must match CategoryID, CategoryName or Description.
@@ -38,9 +38,9 @@ namespace jqMvcGrid.Controllers.NewSinceBeta30
         /// </summary>
         public JsonResult Sub(int CategoryID)
         {
-            ProductRepository _repository = new ProductRepository();
+            ProductRepository repository = new ProductRepository();
 
-            var products = _repository.Index(CategoryID).ToList();
+            var products = repository.Index(CategoryID).ToList();
 
             // The subgrid sends no sort parameters, so products are always ordered by ProductID
             // ascending.
