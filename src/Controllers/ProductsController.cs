@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Web;
 using System.Web.Mvc;
 using System.Web.UI;
@@ -34,7 +33,7 @@ namespace jqMvcGrid.Controllers
             {
                 // Unlike the unfiltered path, this query is not loaded with ToList first, so the
                 // sort and projection stay on the query.
-                var categoryProducts = repository.Index(categoryId.Value).OrderBy(SortExpression(sidx, sord))
+                var categoryProducts = repository.Index(categoryId.Value).OrderBy(sidx, sord)
                     .Select(entity => new
                     {
                         entity.ProductID,
@@ -49,7 +48,7 @@ namespace jqMvcGrid.Controllers
 
             // ToList loads all products first, so sorting and the checkbox markup are built in
             // memory.
-            var result = repository.Index().ToList().AsQueryable().OrderBy(SortExpression(sidx, sord))
+            var result = repository.Index().ToList().AsQueryable().OrderBy(sidx, sord)
                 .Select(entity => new 
                 {
                     entity.ProductID,
@@ -60,21 +59,6 @@ namespace jqMvcGrid.Controllers
                             "<input type='checkbox' disabled='disabled' />" ,
                 });
             return Json(result.ToJqGridData(page, rows, null, search, new[] { "ProductName" }));
-        }
-
-        /// <summary>
-        /// Accepts only real Product property names, matched case-insensitively, and throws for a
-        /// null or unknown column. Example: "productname" with "DESC" gives "ProductName desc". Any
-        /// other sord, including null, sorts ascending.
-        /// </summary>
-        private static string SortExpression(string sidx, string sord)
-        {
-            PropertyInfo property = typeof(Product).GetProperty(sidx ?? "",
-                BindingFlags.Public | BindingFlags.Instance | BindingFlags.IgnoreCase);
-            if (property == null) throw new ArgumentException("Unknown sort column.", "sidx");
-            bool descending = string.Equals(sord, "desc", StringComparison.OrdinalIgnoreCase)
-                || string.Equals(sord, "descending", StringComparison.OrdinalIgnoreCase);
-            return property.Name + (descending ? " desc" : " asc");
         }
 
         private IList<Product> NewProductRows(int rows)

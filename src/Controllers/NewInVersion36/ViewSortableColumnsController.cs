@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
 using System.Web;
 using System.Web.Mvc;
 
@@ -25,7 +24,7 @@ namespace jqMvcGrid.Controllers.NewInVersion36
             ProductRepository repository = new ProductRepository();
             // ToList loads every product before sorting, so the sort and projection run in memory.
             // Only a true Discontinued renders a checked box.
-            var result = repository.Index().ToList().AsQueryable().OrderBy(SortExpression(sidx, sord))
+            var result = repository.Index().ToList().AsQueryable().OrderBy(sidx, sord)
                 .Select(entity => new 
                 {
                     entity.ProductID,
@@ -36,21 +35,6 @@ namespace jqMvcGrid.Controllers.NewInVersion36
                             "<input type='checkbox' disabled='disabled' />" ,
                 });
             return Json(result.ToJqGridData(page, rows, null, "", new[] { "ProductName", "UnitPrice" }));
-        }
-
-        /// <summary>
-        /// Accepts only real Product property names, matched case-insensitively, and throws for a
-        /// null or unknown column. Example: "productid" with "descending" gives "ProductID desc".
-        /// Any other sord, including null, sorts ascending.
-        /// </summary>
-        private static string SortExpression(string sidx, string sord)
-        {
-            PropertyInfo property = typeof(Product).GetProperty(sidx ?? "",
-                BindingFlags.Public | BindingFlags.Instance | BindingFlags.IgnoreCase);
-            if (property == null) throw new ArgumentException("Unknown sort column.", "sidx");
-            bool descending = string.Equals(sord, "desc", StringComparison.OrdinalIgnoreCase)
-                || string.Equals(sord, "descending", StringComparison.OrdinalIgnoreCase);
-            return property.Name + (descending ? " desc" : " asc");
         }
     }
 }
